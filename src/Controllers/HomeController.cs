@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Web;
+using System.Web.Mvc;
+
+using Newtonsoft.Json;
+
+using RocketLaunchDay2.Models;
+
+namespace RocketLaunchDay2.Controllers
+{
+    public class HomeController : Controller
+    {
+        //get all the launches as an object
+        public static simpleLaunchList models = new simpleLaunchList();
+
+
+
+        public ActionResult Index()
+        {
+            WebClient listWeb = new WebClient();
+            listWeb.QueryString.Add("next", "10");
+            RootObject root = JsonConvert.DeserializeObject<RootObject>(listWeb.DownloadString("https://launchlibrary.net/1.4/launch")); //get the root
+            List<Launch> ll = new List<Launch>(); //create Launch list
+            foreach (Launch ln in root.launches)
+            {
+                WebClient getWeb = new WebClient();
+                String Json = getWeb.DownloadString("https://launchlibrary.net/1.4/launch/" + ln.id); //get the root page
+                var rootLL = JsonConvert.DeserializeObject<RootObject>(Json);
+                foreach (Launch simpleLaunch in rootLL.launches)
+                {
+                    ll.Add(simpleLaunch);
+                }
+            }
+            //begin work on the model
+            models.launches = new List<simpleLaunch>();
+            foreach (Launch ll1 in ll)
+            {
+                simpleLaunch launch = new simpleLaunch();
+                launch.id = ll1.id;
+                launch.name = ll1.name;
+                launch.start = ll1.windowstart;
+                launch.finish = ll1.windowend;
+                if (ll1.missions != null && ll1.missions.Count() > 0)
+                {
+                    launch.description = ll1.missions.First().description;
+                }
+                if (ll1.location != null && ll1.location.pads != null && ll1.location.pads.Count != 0)
+                {
+                    launch.latitude = ll1.location.pads.First().latitude;
+                    launch.longitude = ll1.location.pads.First().longitude;
+                    models.launches.Add(launch);
+                }
+            }
+            return View("~/Views/Home/Index.cshtml", models.launches.First());
+        }
+
+        //return the about us page
+        public ActionResult AboutUs()
+        {
+            if (models.launches == null)
+            {
+                return this.RedirectToAction("Index");
+            }
+            //return a view of the about us.
+            //send over the model with information.
+            return View("~/Views/Home/aboutus.cshtml", models.launches.First());
+        }
+
+        public ActionResult DidYouknow()
+        {
+            if (models.launches == null)
+            {
+                return this.RedirectToAction("Index");
+            }
+            return View("~/Views/Home/DidYouKnow.cshtml", models.launches.First());
+        }
+        public ActionResult Map()
+        {
+            return View("~/Views/Home/Map.cshtml", models.launches);
+        }
+
+        public ActionResult RocketPage()
+        {
+            return View("~/Views/Home/RocketPage.cshtml");
+        }
+
+
+        public ActionResult getRocketID(int id)
+        {
+            
+            simpleLaunch model = new simpleLaunch();
+            if (models.launches == null)
+            {
+                return this.RedirectToAction("Index");
+            } else
+            {
+                foreach (simpleLaunch lmodel in models.launches) //traverse list to get proper ID
+                {
+                    if (lmodel.id == id)
+                    {
+                        model = lmodel;
+                        break;
+                    }
+                }
+                return View("~/Views/Home/RocketPage.cshtml", model);
+            }
+        }
+
+        public class ID
+        {
+            public int id { get; set; }
+        }
+    }
+}
