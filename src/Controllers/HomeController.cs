@@ -15,6 +15,7 @@ namespace RocketLaunchDay2.Controllers
     {
         //get all the launches as an object
         public static simpleLaunchList models = new simpleLaunchList();
+        static string url = Environment.GetEnvironmentVariable("LAUNCH_LIBRARY_URL") ?? "https://launchlibrary.net/1.4/launch";
 
 
 
@@ -22,12 +23,12 @@ namespace RocketLaunchDay2.Controllers
         {
             WebClient listWeb = new WebClient();
             listWeb.QueryString.Add("next", "10");
-            RootObject root = JsonConvert.DeserializeObject<RootObject>(listWeb.DownloadString("https://launchlibrary.net/1.4/launch")); //get the root
+            RootObject root = JsonConvert.DeserializeObject<RootObject>(listWeb.DownloadString(url)); //get the root
             List<Launch> ll = new List<Launch>(); //create Launch list
             foreach (Launch ln in root.launches)
             {
                 WebClient getWeb = new WebClient();
-                String Json = getWeb.DownloadString("https://launchlibrary.net/1.4/launch/" + ln.id); //get the root page
+                String Json = getWeb.DownloadString(url + "/" + ln.id); //get the root page
                 var rootLL = JsonConvert.DeserializeObject<RootObject>(Json);
                 foreach (Launch simpleLaunch in rootLL.launches)
                 {

@@ -1,0 +1,1 @@
+<%@ Application Inherits="RocketLaunchDay2.MvcApplication" %>

@@ -1,0 +1,22 @@
+#!/bin/sh
+# Starts the site with run.sh and checks each page against stubs/launches.json.
+cd "$(dirname "$0")" || exit 1
+site=http://127.0.0.1:8080
+setsid sh run.sh > run.log 2>&1 &
+trap "kill -- -$!" EXIT
+passed=0 failed=0
+check() { # DESCRIPTION: passes when the command before it succeeded
+    if [ $? = 0 ]; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAILED: $1"; fi
+}
+get() { page=$(curl -sf "$site$1"); }
+has() { case $page in *"$1"*) ;; *) return 1 ;; esac; }
+for i in $(seq 300); do
+    curl -sf -o /dev/null "http://127.0.0.1:8081/launch?next=1" && curl -sf -o /dev/null $site/Home/AboutUs && break
+    sleep 1
+done
+
+get / && has "Atlas V" && ! has "Falcon 9" && has "Dec 12 10:00" && has "Dec 12 12:00" && has "GPS satellite"
+check "the home page shows the first launch with a pad, its window and mission"
+
+echo "$passed passed, $failed failed"
+[ $failed = 0 ]
