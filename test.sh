@@ -10,13 +10,19 @@ check() { # DESCRIPTION: passes when the command before it succeeded
 }
 get() { page=$(curl -sf "$site$1"); }
 has() { case $page in *"$1"*) ;; *) return 1 ;; esac; }
+redirects() { [ "$(curl -s -o /dev/null -w "%{http_code} %{redirect_url}" $site$1)" = "302 $site/" ]; }
 for i in $(seq 300); do
     curl -sf -o /dev/null "http://127.0.0.1:8081/launch?next=1" && curl -sf -o /dev/null $site/Home/AboutUs && break
     sleep 1
 done
 
+redirects /Home/AboutUs && redirects /Home/DidYouknow
+check "About us and Did you know redirect to the home page before launches are loaded"
+
 get / && has "Atlas V" && ! has "Falcon 9" && has "Dec 12 10:00" && has "Dec 12 12:00" && has "GPS satellite"
 check "the home page shows the first launch with a pad, its window and mission"
+get /Home/AboutUs && has "Atlas V" && get /Home/DidYouknow && has "Atlas V" && has "GPS satellite"
+check "About us and Did you know show the next launch"
 
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]
