@@ -16,13 +16,19 @@ for i in $(seq 300); do
     sleep 1
 done
 
-redirects /Home/AboutUs && redirects /Home/DidYouknow
-check "About us and Did you know redirect to the home page before launches are loaded"
+redirects /Home/AboutUs && redirects /Home/DidYouknow && redirects /Home/getRocketID/2
+check "About us, Did you know and a launch by id redirect to the home page before launches are loaded"
 
 get / && has "Atlas V" && ! has "Falcon 9" && has "Dec 12 10:00" && has "Dec 12 12:00" && has "GPS satellite"
 check "the home page shows the first launch with a pad, its window and mission"
 get /Home/AboutUs && has "Atlas V" && get /Home/DidYouknow && has "Atlas V" && has "GPS satellite"
 check "About us and Did you know show the next launch"
+get /Home/Map && has '/Home/getRocketID/2">Atlas V' && has "28.56, -80.57" && has "Electron" && ! has "Falcon 9"
+check "the map lists each launch with a pad, linked by id, with its coordinates"
+get /Home/getRocketID/3 && has "Electron" && has "Dec 14 02:00 to Dec 14 04:00" && has "-39.26, 177.86"
+check "a launch by id shows its details"
+get /Home/getRocketID/99 && ! has "Dec" && get /Home/RocketPage
+check "the rocket page shows with no launch for an unknown id or none"
 
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]
