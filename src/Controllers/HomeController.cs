@@ -36,7 +36,7 @@ namespace RocketLaunchDay2.Controllers
                 }
             }
             //begin work on the model
-            models.launches = new List<simpleLaunch>();
+            List<simpleLaunch> launches = new List<simpleLaunch>();
             foreach (Launch ll1 in ll)
             {
                 simpleLaunch launch = new simpleLaunch();
@@ -52,9 +52,10 @@ namespace RocketLaunchDay2.Controllers
                 {
                     launch.latitude = ll1.location.pads.First().latitude;
                     launch.longitude = ll1.location.pads.First().longitude;
-                    models.launches.Add(launch);
+                    launches.Add(launch);
                 }
             }
+            models.launches = launches;
             return View("~/Views/Home/Index.cshtml", models.launches.First());
         }
 
