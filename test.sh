@@ -2,8 +2,10 @@
 # Starts the site with run.sh and checks each page against stubs/launches.json.
 cd "$(dirname "$0")" || exit 1
 site=http://127.0.0.1:8080
-setsid sh run.sh > run.log 2>&1 &
-trap "kill -- -$!" EXIT
+data=$(mktemp)
+cp stubs/launches.json $data
+LAUNCHES=$data setsid sh run.sh > run.log 2>&1 &
+trap "kill -- -$!; rm $data" EXIT
 passed=0 failed=0
 check() { # DESCRIPTION: passes when the command before it succeeded
     if [ $? = 0 ]; then passed=$((passed + 1)); else failed=$((failed + 1)); echo "FAILED: $1"; fi
@@ -29,6 +31,9 @@ get /Home/getRocketID/3 && has "Electron" && has "Dec 14 02:00 to Dec 14 04:00" 
 check "a launch by id shows its details"
 get /Home/getRocketID/99 && ! has "Dec" && get /Home/RocketPage
 check "the rocket page shows with no launch for an unknown id or none"
+sed -i s/pads/none/ $data
+get / && get /Home/AboutUs && get /Home/DidYouknow
+check "the pages show when no loaded launch has a pad"
 
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]

@@ -56,7 +56,7 @@ namespace RocketLaunchDay2.Controllers
                 }
             }
             models.launches = launches;
-            return View("~/Views/Home/Index.cshtml", models.launches.First());
+            return View("~/Views/Home/Index.cshtml", models.launches.FirstOrDefault() ?? new simpleLaunch());
         }
 
         //return the about us page
@@ -68,7 +68,7 @@ namespace RocketLaunchDay2.Controllers
             }
             //return a view of the about us.
             //send over the model with information.
-            return View("~/Views/Home/aboutus.cshtml", models.launches.First());
+            return View("~/Views/Home/aboutus.cshtml", models.launches.FirstOrDefault() ?? new simpleLaunch());
         }
 
         public ActionResult DidYouknow()
@@ -77,7 +77,7 @@ namespace RocketLaunchDay2.Controllers
             {
                 return this.RedirectToAction("Index");
             }
-            return View("~/Views/Home/DidYouKnow.cshtml", models.launches.First());
+            return View("~/Views/Home/DidYouKnow.cshtml", models.launches.FirstOrDefault() ?? new simpleLaunch());
         }
         public ActionResult Map()
         {
