@@ -18,8 +18,8 @@ for i in $(seq 300); do
     sleep 1
 done
 
-redirects /Home/AboutUs && redirects /Home/DidYouknow && redirects /Home/getRocketID/2
-check "About us, Did you know and a launch by id redirect to the home page before launches are loaded"
+redirects /Home/AboutUs && redirects /Home/Map && redirects /Home/DidYouknow && redirects /Home/getRocketID/2
+check "About us, Did you know, the map and a launch by id redirect to the home page before launches are loaded"
 
 get / && has "Atlas V" && ! has "Falcon 9" && has "Dec 12 10:00" && has "Dec 12 12:00" && has "GPS satellite"
 check "the home page shows the first launch with a pad, its window and mission"

@@ -81,6 +81,10 @@ namespace RocketLaunchDay2.Controllers
         }
         public ActionResult Map()
         {
+            if (models.launches == null)
+            {
+                return this.RedirectToAction("Index");
+            }
             return View("~/Views/Home/Map.cshtml", models.launches);
         }
 
