@@ -28,8 +28,7 @@ namespace RocketLaunchDay2.Controllers
             foreach (Launch ln in root.launches)
             {
                 WebClient getWeb = new WebClient();
-                String Json = getWeb.DownloadString(url + "/" + ln.id); //get the root page
-                var rootLL = JsonConvert.DeserializeObject<RootObject>(Json);
+                var rootLL = JsonConvert.DeserializeObject<RootObject>(getWeb.DownloadString(url + "/" + ln.id)); //get the root page
                 foreach (Launch simpleLaunch in rootLL.launches)
                 {
                     ll.Add(simpleLaunch);
