@@ -24,33 +24,33 @@ namespace RocketLaunchDay2.Controllers
             WebClient listWeb = new WebClient();
             listWeb.QueryString.Add("next", "10");
             RootObject root = JsonConvert.DeserializeObject<RootObject>(listWeb.DownloadString(url)); //get the root
-            List<Launch> ll = new List<Launch>(); //create Launch list
-            foreach (Launch ln in root.launches)
+            List<Launch> details = new List<Launch>(); //create Launch list
+            foreach (Launch next in root.launches)
             {
                 WebClient getWeb = new WebClient();
-                var rootLL = JsonConvert.DeserializeObject<RootObject>(getWeb.DownloadString(url + "/" + ln.id)); //get the root page
-                foreach (Launch simpleLaunch in rootLL.launches)
+                var detailRoot = JsonConvert.DeserializeObject<RootObject>(getWeb.DownloadString(url + "/" + next.id)); //get the root page
+                foreach (Launch detail in detailRoot.launches)
                 {
-                    ll.Add(simpleLaunch);
+                    details.Add(detail);
                 }
             }
             //begin work on the model
             List<simpleLaunch> launches = new List<simpleLaunch>();
-            foreach (Launch ll1 in ll)
+            foreach (Launch detail in details)
             {
                 simpleLaunch launch = new simpleLaunch();
-                launch.id = ll1.id;
-                launch.name = ll1.name;
-                launch.start = ll1.windowstart;
-                launch.finish = ll1.windowend;
-                if (ll1.missions != null && ll1.missions.Count() > 0)
+                launch.id = detail.id;
+                launch.name = detail.name;
+                launch.start = detail.windowstart;
+                launch.finish = detail.windowend;
+                if (detail.missions != null && detail.missions.Count() > 0)
                 {
-                    launch.description = ll1.missions.First().description;
+                    launch.description = detail.missions.First().description;
                 }
-                if (ll1.location != null && ll1.location.pads != null && ll1.location.pads.Count != 0)
+                if (detail.location != null && detail.location.pads != null && detail.location.pads.Count != 0)
                 {
-                    launch.latitude = ll1.location.pads.First().latitude;
-                    launch.longitude = ll1.location.pads.First().longitude;
+                    launch.latitude = detail.location.pads.First().latitude;
+                    launch.longitude = detail.location.pads.First().longitude;
                     launches.Add(launch);
                 }
             }
